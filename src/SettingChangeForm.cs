@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Windows.Forms;
+using DirectShowLib;
 
 namespace SettingChange
 {
@@ -128,6 +132,122 @@ namespace SettingChange
 				this.comboBox_DeviceResolution.SelectedIndex = 0;
 			}
 			GetCaptureDeviceList();
+		}
+
+		private string ReadValue(string section, string key, string defaultValue, string path) {
+			if (!File.Exists(path)) {
+				return defaultValue;
+			}
+			string[] lines = File.ReadAllLines(path);
+			int sectionEnd;
+			int index = FindKey(lines, section, key, out sectionEnd);
+			if (index == -1) {
+				return defaultValue;
+			}
+			return lines[index].Substring(lines[index].IndexOf('=') + 1).Trim();
+		}
+
+		private void WriteConfigFile(object sender, System.EventArgs e) {
+			string section = "Settings";
+			string fullPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
+			fullPath += "\\Selnevel_Inc_IC\\VRLive\\VCamFilterConfig.ini";
+			Directory.CreateDirectory(Path.GetDirectoryName(fullPath));
+
+			string[] resolution = this.comboBox_DeviceResolution.Text.Split('x');
+			WriteValue(section, "CameraName", this.comboBox_CameraName.Text, fullPath);
+			WriteValue(section, "LensName", this.comboBox_LensName.Text, fullPath);
+			WriteValue(section, "CaptureDeviceName", this.comboBox_DeviceName.Text, fullPath);
+			WriteValue(section, "Format", this.comboBox_DeviceFormat.Text, fullPath);
+			WriteValue(section, "Width", resolution[0], fullPath);
+			WriteValue(section, "Height", resolution[1], fullPath);
+		}
+
+		private void WriteValue(string section, string key, string value, string path) {
+			List<string> lines = new List<string>();
+			if (File.Exists(path)) {
+				lines.AddRange(File.ReadAllLines(path));
+			}
+			int sectionEnd;
+			int index = FindKey(lines, section, key, out sectionEnd);
+			if (index != -1) {
+				lines[index] = key + "=" + value;
+			}
+			else if (sectionEnd != -1) {
+				lines.Insert(sectionEnd, key + "=" + value);
+			}
+			else {
+				lines.Add("[" + section + "]");
+				lines.Add(key + "=" + value);
+			}
+			File.WriteAllLines(path, lines);
+		}
+
+		// Returns the line of key in [section], or -1; sectionEnd is the index after the section's
+		// last line that has text, or -1 when there is no such section. Both names ignore case.
+		private int FindKey(IList<string> lines, string section, string key, out int sectionEnd) {
+			sectionEnd = -1;
+			bool inSection = false;
+			for (int i = 0; i < lines.Count; i++) {
+				string line = lines[i].Trim();
+				if (line.StartsWith("[")) {
+					inSection = string.Equals(line.TrimStart('[').TrimEnd(']').Trim(), section, StringComparison.OrdinalIgnoreCase);
+					if (inSection) {
+						sectionEnd = i + 1;
+					}
+				}
+				else if (inSection && line != "") {
+					sectionEnd = i + 1;
+					int equals = line.IndexOf('=');
+					if (equals != -1 && string.Equals(line.Substring(0, equals).Trim(), key, StringComparison.OrdinalIgnoreCase)) {
+						return i;
+					}
+				}
+			}
+			return -1;
+		}
+
+		private void GetCaptureDeviceList() {
+			foreach (DsDevice device in DsDevice.GetDevicesOfCat(FilterCategory.VideoInputDevice)) {
+				if (!this.comboBox_DeviceName.Items.Contains(device.Name)) {
+					this.comboBox_DeviceName.Items.Add(device.Name);
+				}
+			}
+			if (this.comboBox_DeviceName.SelectedIndex != -1) {
+				GetPinInfoAndResolutionList();
+			}
+		}
+
+		private void GetPinInfoAndResolutionList() {
+			foreach (DsDevice device in DsDevice.GetDevicesOfCat(FilterCategory.VideoInputDevice)) {
+				if (device.Name != this.comboBox_DeviceName.Text) {
+					continue;
+				}
+				Guid iid = typeof(IBaseFilter).GUID;
+				object source;
+				device.Mon.BindToObject(null, null, ref iid, out source);
+				IAMStreamConfig config = (IAMStreamConfig)DsFindPin.ByCategory((IBaseFilter)source, PinCategory.Capture, 0);
+				int count, size;
+				config.GetNumberOfCapabilities(out count, out size);
+				IntPtr caps = Marshal.AllocCoTaskMem(size);
+				for (int i = 0; i < count; i++) {
+					AMMediaType mediaType;
+					config.GetStreamCaps(i, out mediaType, caps);
+					// The subtype's first four bytes hold its FourCC.
+					string format = Encoding.ASCII.GetString(mediaType.subType.ToByteArray(), 0, 4);
+					if (!this.comboBox_DeviceFormat.Items.Contains(format)) {
+						this.comboBox_DeviceFormat.Items.Add(format);
+					}
+					if (format == this.comboBox_DeviceFormat.Text) {
+						VideoInfoHeader header = (VideoInfoHeader)Marshal.PtrToStructure(mediaType.formatPtr, typeof(VideoInfoHeader));
+						string resolution = header.BmiHeader.Width + "x" + header.BmiHeader.Height;
+						if (!this.comboBox_DeviceResolution.Items.Contains(resolution)) {
+							this.comboBox_DeviceResolution.Items.Add(resolution);
+						}
+					}
+					DsUtils.FreeAMMediaType(mediaType);
+				}
+				Marshal.FreeCoTaskMem(caps);
+			}
 		}
 
 		private void ClearComboBox() {
