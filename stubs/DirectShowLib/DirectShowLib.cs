@@ -22,7 +22,7 @@ namespace DirectShowLib
 
 	public interface IMoniker
 	{
-		void BindToObject(object pbc, IMoniker pmkToLeft, ref Guid riidResult, out object ppvResult);
+		void BindToObject(object bindContext, IMoniker left, ref Guid interfaceId, out object result);
 	}
 
 	public interface IBaseFilter
@@ -35,8 +35,8 @@ namespace DirectShowLib
 
 	public interface IAMStreamConfig
 	{
-		int GetNumberOfCapabilities(out int piCount, out int piSize);
-		int GetStreamCaps(int iIndex, out AMMediaType ppmt, IntPtr pSCC);
+		int GetNumberOfCapabilities(out int count, out int size);
+		int GetStreamCaps(int index, out AMMediaType mediaType, IntPtr streamConfigCaps);
 	}
 
 	[StructLayout(LayoutKind.Sequential)]
@@ -60,16 +60,16 @@ namespace DirectShowLib
 
 	public static class DsUtils
 	{
-		public static void FreeAMMediaType(AMMediaType mt) {
-			Marshal.FreeCoTaskMem(mt.formatPtr);
-			mt.formatPtr = IntPtr.Zero;
+		public static void FreeAMMediaType(AMMediaType mediaType) {
+			Marshal.FreeCoTaskMem(mediaType.formatPtr);
+			mediaType.formatPtr = IntPtr.Zero;
 		}
 	}
 
 	public static class DsFindPin
 	{
-		public static IPin ByCategory(IBaseFilter vSource, Guid PinCategory, int iIndex) {
-			return ((CaptureFilter)vSource).Pin;
+		public static IPin ByCategory(IBaseFilter filter, Guid category, int index) {
+			return ((CaptureFilter)filter).Pin;
 		}
 	}
 
@@ -86,10 +86,10 @@ namespace DirectShowLib
 
 		public IMoniker Mon { get; private set; }
 
-		public static DsDevice[] GetDevicesOfCat(Guid FilterCategory) {
+		public static DsDevice[] GetDevicesOfCat(Guid category) {
 			List<DsDevice> devices = new List<DsDevice>();
 			string path = Environment.GetEnvironmentVariable("CAPTURE_DEVICES");
-			if (FilterCategory != DirectShowLib.FilterCategory.VideoInputDevice || path == null || !File.Exists(path)) {
+			if (category != FilterCategory.VideoInputDevice || path == null || !File.Exists(path)) {
 				return devices.ToArray();
 			}
 			foreach (string line in File.ReadAllLines(path)) {
@@ -113,8 +113,8 @@ namespace DirectShowLib
 	{
 		public readonly CapturePin Pin = new CapturePin();
 
-		public void BindToObject(object pbc, IMoniker pmkToLeft, ref Guid riidResult, out object ppvResult) {
-			ppvResult = this;
+		public void BindToObject(object bindContext, IMoniker left, ref Guid interfaceId, out object result) {
+			result = this;
 		}
 	}
 
@@ -125,22 +125,22 @@ namespace DirectShowLib
 
 		public readonly List<string[]> MediaTypes = new List<string[]>();
 
-		public int GetNumberOfCapabilities(out int piCount, out int piSize) {
-			piCount = this.MediaTypes.Count;
-			piSize = StreamConfigCapsSize;
+		public int GetNumberOfCapabilities(out int count, out int size) {
+			count = this.MediaTypes.Count;
+			size = StreamConfigCapsSize;
 			return 0;
 		}
 
-		public int GetStreamCaps(int iIndex, out AMMediaType ppmt, IntPtr pSCC) {
-			string[] fields = this.MediaTypes[iIndex];
+		public int GetStreamCaps(int index, out AMMediaType mediaType, IntPtr streamConfigCaps) {
+			string[] fields = this.MediaTypes[index];
 			VideoInfoHeader header = new VideoInfoHeader();
 			header.BmiHeader.Width = int.Parse(fields[2]);
 			header.BmiHeader.Height = int.Parse(fields[3]);
-			ppmt = new AMMediaType();
+			mediaType = new AMMediaType();
 			// A FourCC subtype: the code in the first four bytes, then -0000-0010-8000-00AA00389B71.
-			ppmt.subType = new Guid(BitConverter.ToInt32(Encoding.ASCII.GetBytes(fields[1]), 0), 0x0000, 0x0010, 0x80, 0x00, 0x00, 0xAA, 0x00, 0x38, 0x9B, 0x71);
-			ppmt.formatPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(VideoInfoHeader)));
-			Marshal.StructureToPtr(header, ppmt.formatPtr, false);
+			mediaType.subType = new Guid(BitConverter.ToInt32(Encoding.ASCII.GetBytes(fields[1]), 0), 0x0000, 0x0010, 0x80, 0x00, 0x00, 0xAA, 0x00, 0x38, 0x9B, 0x71);
+			mediaType.formatPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(VideoInfoHeader)));
+			Marshal.StructureToPtr(header, mediaType.formatPtr, false);
 			return 0;
 		}
 	}
