@@ -153,20 +153,23 @@ namespace SettingChange
 			fullPath += "\\Selnevel_Inc_IC\\VRLive\\VCamFilterConfig.ini";
 			Directory.CreateDirectory(Path.GetDirectoryName(fullPath));
 
+			List<string> lines = new List<string>();
+			if (File.Exists(fullPath)) {
+				lines.AddRange(File.ReadAllLines(fullPath));
+			}
 			string[] resolution = this.comboBox_DeviceResolution.Text.Split('x');
-			WriteValue(section, "CameraName", this.comboBox_CameraName.Text, fullPath);
-			WriteValue(section, "LensName", this.comboBox_LensName.Text, fullPath);
-			WriteValue(section, "CaptureDeviceName", this.comboBox_DeviceName.Text, fullPath);
-			WriteValue(section, "Format", this.comboBox_DeviceFormat.Text, fullPath);
-			WriteValue(section, "Width", resolution[0], fullPath);
-			WriteValue(section, "Height", resolution[1], fullPath);
+			WriteValue(lines, section, "CameraName", this.comboBox_CameraName.Text);
+			WriteValue(lines, section, "LensName", this.comboBox_LensName.Text);
+			WriteValue(lines, section, "CaptureDeviceName", this.comboBox_DeviceName.Text);
+			WriteValue(lines, section, "Format", this.comboBox_DeviceFormat.Text);
+			WriteValue(lines, section, "Width", resolution[0]);
+			WriteValue(lines, section, "Height", resolution[1]);
+			File.WriteAllLines(fullPath, lines);
 		}
 
-		private void WriteValue(string section, string key, string value, string path) {
-			List<string> lines = new List<string>();
-			if (File.Exists(path)) {
-				lines.AddRange(File.ReadAllLines(path));
-			}
+		// Sets key in [section] of the file's lines as WritePrivateProfileString does: in place, else
+		// at the section's end, else in a new section at the end.
+		private void WriteValue(List<string> lines, string section, string key, string value) {
 			int sectionEnd;
 			int index = FindKey(lines, section, key, out sectionEnd);
 			if (index != -1) {
@@ -179,7 +182,6 @@ namespace SettingChange
 				lines.Add("[" + section + "]");
 				lines.Add(key + "=" + value);
 			}
-			File.WriteAllLines(path, lines);
 		}
 
 		// Returns the line of key in [section], or -1; sectionEnd is the index after the section's

@@ -79,12 +79,13 @@ namespace DirectShowLib
 
 		private DsDevice(string name) {
 			this.Name = name;
-			this.Mon = this.filter;
 		}
 
 		public string Name { get; private set; }
 
-		public IMoniker Mon { get; private set; }
+		public IMoniker Mon {
+			get { return this.filter; }
+		}
 
 		public static DsDevice[] GetDevicesOfCat(Guid category) {
 			List<DsDevice> devices = new List<DsDevice>();
