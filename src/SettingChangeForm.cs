@@ -36,7 +36,7 @@ namespace SettingChange
 				HideCaution(false);
 			}
 			else {
-				WhetherToDisplay();
+				ShowErrorLabels();
 			}
 		}
 
@@ -49,7 +49,7 @@ namespace SettingChange
 			label_ResolutionError.Visible = false;
 		}
 
-		private void WhetherToDisplay() {
+		private void ShowErrorLabels() {
 
 			label_CameraNameError.Visible = (this.comboBox_CameraName.Text == "");
 			label_LensNameError.Visible = (this.comboBox_LensName.Text == "");
