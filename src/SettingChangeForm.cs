@@ -122,13 +122,13 @@ namespace SettingChange
 				this.comboBox_DeviceFormat.Items.Add(format);
 				this.comboBox_DeviceFormat.SelectedIndex = 0;
 			}
-			string Width = ReadValue(section, "Width", string.Empty, fullPath);
-			string Height = ReadValue(section, "Height", string.Empty, fullPath);
+			string width = ReadValue(section, "Width", string.Empty, fullPath);
+			string height = ReadValue(section, "Height", string.Empty, fullPath);
 			// With only one dimension saved, e.g. Width 1920 and no Height, the text becomes
 			// "1920x" but nothing is added to the list.
-			this.comboBox_DeviceResolution.Text = Width + "x" + Height;
-			if (Width != "" && Height != "") {
-				this.comboBox_DeviceResolution.Items.Add(Width + "x" + Height);
+			this.comboBox_DeviceResolution.Text = width + "x" + height;
+			if (width != "" && height != "") {
+				this.comboBox_DeviceResolution.Items.Add(width + "x" + height);
 				this.comboBox_DeviceResolution.SelectedIndex = 0;
 			}
 			GetCaptureDeviceList();
